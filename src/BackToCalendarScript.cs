@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class BackToCalendarScript : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	public void OnClick()
+	{
+        ClickEffect();
+	}
+    public void ClickEffect()
+    {
+        Application.LoadLevel("SelectLevelScene");
+    }
+
+	// Update is called once per frame
+	void Update () {
+        // GetKey is true on every frame the key is held. The menu and game scenes are excluded.
+        if (Input.GetKey(KeyCode.Escape) && Application.loadedLevelName != "MenuScene" &&
+            Application.loadedLevelName != "GameScene") ClickEffect();
+	}
+}

@@ -1,0 +1,7 @@
+namespace CustomCode {
+
+	/// <summary>
+	/// A parameterless callback type.
+	/// </summary>
+	public delegate void EmptyEventHandler();
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class PlayButtonScript : MonoBehaviour {
+	
+    public PlayButtonScript() {
+    }
+    /// <summary>
+    /// Loads the scene by name; it must be in the build settings.
+    /// </summary>
+    void OnClick() { Application.LoadLevel("GameScene"); }
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
