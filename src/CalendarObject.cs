@@ -8,7 +8,7 @@ public class CalendarObject : MonoBehaviour {
 	public bool locked;
 	
 	void Start () {
-	
+		UpdateStatus();
 	}
 	
 	public void UpdateStatus()

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 using System.Collections.Generic;
-using Library;
+using static Library;
 
 
 /// <summary>
@@ -192,9 +192,9 @@ public class GameController : MonoBehaviour {
 		int tmp = 0;
 		yield return new WaitForSeconds(1.0f);
 		// Worked example: with moneyForStar 100, earning 150 gives enoughMoney but not moneyX2,
-		// which needs 200 or more.
+		// which needs 200 or more and nothing burned.
 		res.enoughMoney = statistic.moneySumm - GameData.level[Serializer.Load.CurrentLevelNum()].moneyForStar >= 0;
-		res.moneyX2 = statistic.moneySumm - 2*GameData.level[Serializer.Load.CurrentLevelNum()].moneyForStar >= 0;
+		res.moneyX2 = res.moneyX2 && statistic.moneySumm - 2*GameData.level[Serializer.Load.CurrentLevelNum()].moneyForStar >= 0;
 		// Progress and diamonds are written only on the highest unlocked level or when
 		// FreeOrPaidController.isPaid is true.
 		if(Serializer.Load.CurrentLevelNum() == Serializer.Load.MaximumLevelNum() || FreeOrPaidController.isPaid){

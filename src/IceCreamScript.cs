@@ -1,4 +1,4 @@
-using Library;
+using static Library;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

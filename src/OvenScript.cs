@@ -2,7 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Mixer: holds one item, runs a timer, and bakes the item when the timer fires.
+/// Mixer: holds one item, runs a timer, bakes the item when the timer fires, and burns it if it is
+/// still in the mixer 4.9 s later.
 /// </summary>
 public class OvenScript : MonoBehaviour {
 	
@@ -64,6 +65,7 @@ public class OvenScript : MonoBehaviour {
 		ChildPizza.Bake();
 		childTimer.timerEnabled=false;
 		spr.spriteName = "mix_whisk";
+		StartCoroutine(BurnPizza());
 		
 		if (Mediator.game.TutorialMode) 
 		{

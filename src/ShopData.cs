@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using Library;
+using static Library;
 
 public class ShopData : MonoBehaviour {
 	public Upgradable[] cola;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Library;
+using static Library;
 
 public class UpgradePriceController : MonoBehaviour {
 
