@@ -90,7 +90,8 @@ namespace UnityEngine
 
 		public Transform transform { get { Check(); return mTransform; } }
 
-		public GameObject gameObject { get { Check(); return this; } }
+		/// <summary>The object itself, as in Unity: unlike transform, it does not throw once destroyed.</summary>
+		public GameObject gameObject { get { return this; } }
 
 		public bool activeSelf { get { return active; } }
 

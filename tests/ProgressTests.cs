@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -93,5 +94,41 @@ public class RulesTests : GameTest
 	{
 		Assert.Equal(13, Library.CalculatePrice(new Library.HumanStamp("def", 0, 1, "pizza", "potato", "NULL")));
 		Assert.Equal(0, Library.CalculatePrice(new Library.HumanStamp("def", 0, 1, "cola", "NULL", "NULL")));
+	}
+
+	[Fact]
+	public void HumanOrderKeysFollowTheWishTypesAndPricesFollowTheItems()
+	{
+		GameObject go = new GameObject("Human");
+		HumanController controller = go.AddComponent<HumanController>();
+		controller.order = go.AddComponent<HumanOrder>();
+		controller.order.controller = controller;
+		controller.purse = go.AddComponent<HumanPurse>();
+		Library.HumanStamp stamp = Stamp(0, 1, "pizza", "potato", "cola");
+		stamp.pizza.Add(new Library.PizzaType("1", "3", "2"));
+		stamp.potato.Add(new Library.PizzaType());
+		stamp.potato.Add(new Library.PizzaType("2", "0", "4"));
+		controller.Init(stamp);
+		Assert.Equal(new[] { "123ready", "240", "cola" }, controller.order.keyString);
+		controller.AddToBill("potato");
+		controller.AddToBill("cola");
+		controller.AddToBill("123ready");
+		Assert.Equal(16, controller.purse.bill);
+	}
+
+	[Fact]
+	public void GameDataBuildsEveryLevelWithItsTimingsAndMoneyGoal()
+	{
+		Words.SetLocalization("EN");
+		new GameObject("Serializer").AddComponent<Serializer>();
+		Serializer.Save.UpgradeNum("addition", 1);
+		new GameObject("GameData").AddComponent<GameData>();
+		Assert.Equal(36, GameData.level.Length);
+		Assert.Equal("That Monday morning feeling", GameData.level[0].label);
+		Assert.Equal(new[] { 1f, 2f, 18f, 19f, 38f, 42f, 48f, 57f, 81f }, GameData.level[0].ecceHomo.Select(h => h.appearenceTime));
+		Assert.Equal(65, GameData.level[0].moneyForStar);
+		Library.HumanStamp later = GameData.level[20].ecceHomo[0];
+		Assert.All(later.pizza, p => Assert.Equal("1 0 1", p.ToString()));
+		Assert.Empty(later.potato);
 	}
 }
