@@ -70,6 +70,8 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
 			AudioListener.pause = false;
+			Screen.width = 960;
+			Screen.height = 640;
 			Application.loadedLevel = 0;
 			Application.loadedLevelName = "";
 			language = LanguageOf(CultureInfo.CurrentUICulture);

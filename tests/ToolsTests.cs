@@ -82,7 +82,6 @@ public class ToolsTests : GameTest
 		Assert.Same(first, ScreenCapture.Capture());
 		Screen.width = 100;
 		Assert.Equal(100, ScreenCapture.Capture().width);
-		Screen.width = 960;
 	}
 
 	[Fact]
