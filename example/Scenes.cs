@@ -266,6 +266,8 @@ public static class Scenes
 		}
 		PotatoCraftScript fryer = Button("Fryer", kitchen.data.gameObject, "kokteilnitsa_0", 300, 0).AddComponent<PotatoCraftScript>();
 		fryer.timer = Timer(fryer.gameObject, 5);
+		PotatoAnimate cell = Obj("Cell", fryer.gameObject, 0, 30).AddComponent<PotatoAnimate>();
+		cell.spr = cell.gameObject.AddComponent<UISprite>();
 		fryer.dishes = kitchen.data.potatoSource.Select(u => u.gameObject.AddComponent<PotatoDish>()).ToArray();
 		game.meatPos = Sources(kitchen.data.meat, "main", "coctail_glass_");
 		game.sousePos = Sources(kitchen.data.sauce, "souse", "sirop");

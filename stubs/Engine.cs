@@ -44,9 +44,6 @@ namespace UnityEngine
 		/// <summary>Where PlayerPrefs.Save writes and where the saved values are read back.</summary>
 		public static string prefsFile = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.txt");
 
-		/// <summary>Seconds of scaled time run since the reset.</summary>
-		public static double time { get { return scaledTime; } }
-
 		/// <summary>The live objects that are active in the hierarchy, in creation order.</summary>
 		public static IEnumerable<GameObject> Active() { return objects.Where(o => !o.destroyed && o.activeInHierarchy).ToArray(); }
 
@@ -295,19 +292,19 @@ namespace UnityEngine
 		{
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
-			List<Component> created = new List<Component>();
+			List<KeyValuePair<Component, Component>> created = new List<KeyValuePair<Component, Component>>();
 			GameObject root = CopyTree(source, null, map, created);
 			root.name = source.name + "(Clone)";
 			root.transform.localPosition = source.transform.position;
 			root.transform.localRotation = source.transform.rotation;
-			foreach (Component c in created) CopyFields(map.First(p => p.Value == (object)c).Key, c, map);
+			foreach (KeyValuePair<Component, Component> pair in created) CopyFields(pair.Key, pair.Value, map);
 			if (!root.template && !building && root.activeInHierarchy)
-				foreach (Component c in created)
-					if (c.owner.activeInHierarchy) Awake(c);
+				foreach (KeyValuePair<Component, Component> pair in created)
+					if (pair.Value.owner.activeInHierarchy) Awake(pair.Value);
 			return map[original];
 		}
 
-		static GameObject CopyTree(GameObject source, Transform parent, Dictionary<Object, Object> map, List<Component> created)
+		static GameObject CopyTree(GameObject source, Transform parent, Dictionary<Object, Object> map, List<KeyValuePair<Component, Component>> created)
 		{
 			GameObject go = new GameObject(source.name);
 			go.tag = source.tag;
@@ -324,13 +321,13 @@ namespace UnityEngine
 				Component copy = (Component)Activator.CreateInstance(c.GetType(), true);
 				map[c] = copy;
 				Attach(go, copy);
-				created.Add(copy);
+				created.Add(new KeyValuePair<Component, Component>(c, copy));
 			}
 			foreach (Transform child in source.transform.children) CopyTree(child.gameObject, go.transform, map, created);
 			return go;
 		}
 
-		static void CopyFields(Object source, Component target, Dictionary<Object, Object> map)
+		static void CopyFields(Component source, Component target, Dictionary<Object, Object> map)
 		{
 			if (source is Behaviour) ((Behaviour)target).enabled = ((Behaviour)source).enabled;
 			for (Type t = source.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)

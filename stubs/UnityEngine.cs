@@ -299,8 +299,6 @@ namespace UnityEngine
 
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 
-		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
-
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 
 		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
@@ -314,8 +312,6 @@ namespace UnityEngine
 		public override bool Equals(object other) { return other is Vector3 && this == (Vector3)other; }
 
 		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode(); }
-
-		public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z); }
 	}
 
 	public struct Quaternion
@@ -367,8 +363,6 @@ namespace UnityEngine
 	{
 		public float r, g, b, a;
 
-		public Color(float r, float g, float b) : this(r, g, b, 1) { }
-
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
 		public static Color white { get { return new Color(1, 1, 1, 1); } }
@@ -406,8 +400,6 @@ namespace UnityEngine
 
 		public static int Abs(int value) { return Math.Abs(value); }
 
-		public static float Abs(float value) { return Math.Abs(value); }
-
 		public static float Clamp01(float value) { return value < 0 ? 0 : value > 1 ? 1 : value; }
 	}
 
@@ -416,8 +408,6 @@ namespace UnityEngine
 		internal static System.Random random = new System.Random();
 
 		public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
-
-		public static float Range(float min, float max) { return min + (float)random.NextDouble() * (max - min); }
 	}
 
 	public static class Time
@@ -514,7 +504,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None, Escape, Space, Return }
+	public enum KeyCode { None, Escape }
 
 	public static class Input
 	{
@@ -613,8 +603,6 @@ namespace UnityEngine
 			pixels = new Color[width * height];
 			return true;
 		}
-
-		public Color GetPixel(int x, int y) { return pixels[y * width + x]; }
 
 		/// <summary>There is no renderer: the screen is blank (black), so that is what is copied.</summary>
 		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
