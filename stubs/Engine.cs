@@ -49,9 +49,9 @@ namespace UnityEngine
 
 		static SystemLanguage LanguageOf(CultureInfo culture)
 		{
+			while (!culture.IsNeutralCulture && !culture.Equals(CultureInfo.InvariantCulture)) culture = culture.Parent;
 			SystemLanguage result;
-			string english = culture.Parent.EnglishName == "Invariant Language (Invariant Country)" ? culture.EnglishName : culture.Parent.EnglishName;
-			return Enum.TryParse(english.Split(' ')[0], out result) ? result : SystemLanguage.Unknown;
+			return Enum.TryParse(culture.EnglishName.Split(' ')[0], out result) ? result : SystemLanguage.Unknown;
 		}
 
 		public static void Reset()
