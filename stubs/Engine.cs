@@ -88,9 +88,6 @@ namespace UnityEngine
 			finally { buildingTemplate = false; }
 		}
 
-		/// <summary>Loads a scene at once, as the player does at its start.</summary>
-		public static void Load(int index) { LoadNow(index); }
-
 		public static void Press(KeyCode key) { pressed.Add(key); }
 
 		/// <summary>Clicks a screen point during the next frame's OnGUI.</summary>
@@ -135,7 +132,7 @@ namespace UnityEngine
 				DestroyNow(o);
 			}
 			routines.RemoveAll(c => c.done);
-			if (pendingLoad >= 0) LoadNow(pendingLoad);
+			if (pendingLoad >= 0) Load(pendingLoad);
 		}
 
 		static void Broadcast(string message)
@@ -225,7 +222,8 @@ namespace UnityEngine
 			foreach (Transform child in go.transform.children.ToArray()) AwakeTree(child.gameObject);
 		}
 
-		static void LoadNow(int index)
+		/// <summary>Loads a scene at once, as the player does at its start.</summary>
+		public static void Load(int index)
 		{
 			pendingLoad = -1;
 			foreach (GameObject go in objects.ToArray())
@@ -298,9 +296,7 @@ namespace UnityEngine
 			root.transform.localPosition = source.transform.position;
 			root.transform.localRotation = source.transform.rotation;
 			foreach (KeyValuePair<Component, Component> pair in created) CopyFields(pair.Key, pair.Value, map);
-			if (!root.template && !building && root.activeInHierarchy)
-				foreach (KeyValuePair<Component, Component> pair in created)
-					if (pair.Value.owner.activeInHierarchy) Awake(pair.Value);
+			AwakeTree(root);
 			return map[original];
 		}
 
