@@ -7,6 +7,7 @@ using UnityEngine;
 /// Starts the game as the player does: loads scene 0 and runs the loop for some simulated seconds
 /// (the first argument, 5 by default) or until Quit, then prints the loaded scene as the plain
 /// stand-in for a screen: the text of its active labels and the names of its active sprites.
+/// It ends as a player closes the game, by quitting, which writes the saved progress.
 /// With a scene name and a level number after the seconds, the menu opens that scene on that
 /// level, as a click on its calendar day does, and nobody plays: in GameScene the customers come,
 /// wait and leave, and the level ends with its WinMessage.
@@ -33,5 +34,6 @@ public static class Program
 			if (label != null && label.enabled) Console.WriteLine("label  " + go.name + ": " + label.text);
 			if (sprite != null && sprite.enabled) Console.WriteLine("sprite " + go.name + ": " + sprite.spriteName);
 		}
+		Application.Quit();
 	}
 }

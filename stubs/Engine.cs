@@ -113,17 +113,13 @@ namespace UnityEngine
 				Resume(c => c.wait is WaitForFixedUpdate);
 			}
 			Time.deltaTime = dt;
-			foreach (MonoBehaviour b in behaviours.ToArray())
-			{
-				if (b.destroyed || b.started || !b.awoken || !b.enabled || !b.owner.activeInHierarchy) continue;
-				b.started = true;
-				Call(b, "Start", null);
-			}
+			StartNew();
 			Broadcast("Update");
 			Resume(c => c.frame < frame && (c.wait is WaitForSeconds ? c.until <= scaledTime + 1e-6 : !(c.wait is YieldInstruction)));
 			Broadcast("LateUpdate");
 			Broadcast("OnGUI");
 			click = null;
+			StartNew();
 			Resume(c => c.wait is WaitForEndOfFrame);
 			while (pending.Count > 0)
 			{
@@ -133,6 +129,17 @@ namespace UnityEngine
 			}
 			routines.RemoveAll(c => c.done);
 			if (pendingLoad >= 0) Load(pendingLoad);
+		}
+
+		/// <summary>Start of the behaviours that are awake and not started yet.</summary>
+		static void StartNew()
+		{
+			foreach (MonoBehaviour b in behaviours.ToArray())
+			{
+				if (b.destroyed || b.started || !b.awoken || !b.enabled || !b.owner.activeInHierarchy) continue;
+				b.started = true;
+				Call(b, "Start", null);
+			}
 		}
 
 		static void Broadcast(string message)

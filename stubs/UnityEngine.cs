@@ -436,7 +436,12 @@ namespace UnityEngine
 
 		public static void LoadLevel(string name) { Engine.pendingLoad = Engine.scenes.FindIndex(s => s.Key == name); }
 
-		public static void Quit() { Engine.quit = true; }
+		/// <summary>Ends the run; as in Unity, PlayerPrefs are written when the player quits.</summary>
+		public static void Quit()
+		{
+			Engine.quit = true;
+			PlayerPrefs.Save();
+		}
 	}
 
 	public static class SleepTimeout

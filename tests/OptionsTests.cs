@@ -57,6 +57,22 @@ public class OptionsTests : GameTest
 	}
 
 	[Fact]
+	public void AVolumeMovedBeforeQuittingIsThereAtTheNextStart()
+	{
+		Boot();
+		Click("SoundMenu");
+		Engine.Frame();
+		Find<UIScrollBar>("Music").value = 0.8f;
+		Engine.Frame();
+		Escape();
+		Assert.True(Engine.quit);
+		Engine.Reset();
+		Scenes.Register();
+		Boot();
+		Assert.Equal(0.8f, Find<PlayerScript>("Player").GetMusicVolume());
+	}
+
+	[Fact]
 	public void PlayerPlaysItsSoundsAndPausesAllButTheMusic()
 	{
 		Boot();

@@ -32,7 +32,9 @@ public class PayTests : GameTest
 		Assert.Equal(3, pile.moneyCashe);
 		Assert.Equal(2, pile.moneyTip);
 		Assert.False(GameController.NoOneServed);
+		Assert.True(pile.cashe.enabled && pile.tip.enabled);
 		Assert.Equal("money2", pile.cashe.spriteName);
+		Assert.Equal("money2", pile.tip.spriteName);
 		pile.SendMessage("OnClick");
 		Engine.Frame();
 		Assert.False(pile);
