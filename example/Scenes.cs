@@ -240,8 +240,8 @@ public static class Scenes
 		Button("TrashBin", root, "trash", 420, -250);
 		HumanSpawner spawner = Obj("HumanSpawner", root, -700).AddComponent<HumanSpawner>();
 		spawner.chopper = Obj("Chopper", root, 700).transform;
-		Transform firstPlace = Obj("FirstPlace", root, -400).transform;
-		Obj("SecondPlace", root, -200);
+		Obj("FirstPlace", root, -400);
+		Transform secondPlace = Obj("SecondPlace", root, -200).transform;
 		Obj("ThirdPlace", root, 0);
 		Obj("FourfPlace", root, 200);
 		Obj("TableForMoney", root, 0, -150);
@@ -266,8 +266,8 @@ public static class Scenes
 		}
 		PotatoCraftScript fryer = Button("Fryer", kitchen.data.gameObject, "kokteilnitsa_0", 300, 0).AddComponent<PotatoCraftScript>();
 		fryer.timer = Timer(fryer.gameObject, 5);
-		PotatoAnimate cell = Obj("Cell", fryer.gameObject, 0, 30).AddComponent<PotatoAnimate>();
-		cell.spr = cell.gameObject.AddComponent<UISprite>();
+		fryer.anim = Obj("Cell", fryer.gameObject, 0, 30).AddComponent<PotatoAnimate>();
+		fryer.anim.spr = fryer.anim.gameObject.AddComponent<UISprite>();
 		fryer.dishes = kitchen.data.potatoSource.Select(u => u.gameObject.AddComponent<PotatoDish>()).ToArray();
 		game.meatPos = Sources(kitchen.data.meat, "main", "coctail_glass_");
 		game.sousePos = Sources(kitchen.data.sauce, "souse", "sirop");
@@ -288,8 +288,8 @@ public static class Scenes
 		tutorial.cursor = tutorial.cur.transform;
 		tutorial.statePosition = new[] {
 			game.pizzaPos[0].transform, game.meatPos[0].transform, game.additionPos[0].transform, game.pizzaPos[0].transform,
-			game.pizzaPos[0].transform, game.ovenPos[0].transform, game.ovenPos[0].transform, firstPlace,
-			game.colaPos[0].transform, firstPlace };
+			game.pizzaPos[0].transform, game.ovenPos[0].transform, game.ovenPos[0].transform, secondPlace,
+			game.colaPos[0].transform, secondPlace };
 		SoundMenu(root);
 	}
 

@@ -5,6 +5,7 @@ public class PotatoCraftScript : MonoBehaviour {
 	public PotatoDish[] dishes;
 	
 	public TimerScript timer;
+	public PotatoAnimate anim;
 	public bool clickable=true;
 	
 	// Use this for initialization
@@ -13,7 +14,7 @@ public class PotatoCraftScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Starts a run: the sprite switches, the timer restarts, and clicks are ignored until it
+	/// Starts a run: the sprite switches, the cell animates, the timer restarts, and clicks are ignored until it
 	/// fires. Without a Tutorial object, the resulting exception is swallowed.
 	/// </summary>
 	void OnClick() { if (clickable  || (clickable && GameObject.Find("Tutorial").GetComponent<TutorialController>().state==4))
@@ -21,6 +22,7 @@ public class PotatoCraftScript : MonoBehaviour {
 			     timer.DropTimer(); 
                  timer.timerEnabled = true;
                  clickable = false;
+				anim.StartAnimation();
 				GameObject.Find("Player").GetComponent<PlayerScript>().PlayPotato();
 				try {
 					GameObject.Find("Tutorial").GetComponent<TutorialController>().MessageFromOven();
@@ -46,6 +48,7 @@ public class PotatoCraftScript : MonoBehaviour {
 		clickable=true;
         timer.timerEnabled = false;
 		GetComponent<UISprite>().spriteName="kokteilnitsa_0";
+		anim.StopAnimation();
 			try{
 				foreach(PotatoDish dish in dishes) {
 					dish.CreateChild();

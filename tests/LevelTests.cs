@@ -162,8 +162,12 @@ public class LevelTests : GameTest
 		GameObject fryer = GameObject.Find("Fryer");
 		fryer.SendMessage("OnClick");
 		Assert.Equal("kokteilnitsa_1", fryer.GetComponent<UISprite>().spriteName);
-		Engine.Run(5.1f);
+		UISprite cell = Find<UISprite>("Cell");
+		Engine.Run(0.1f);
+		Assert.Equal("i_fryer_cell_wip3", cell.spriteName);
+		Engine.Run(5f);
 		Assert.Equal("kokteilnitsa_0", fryer.GetComponent<UISprite>().spriteName);
+		Assert.Equal("i_fryer_cell_done", cell.spriteName);
 		PotatoScript fries = GameObject.Find("PotatoPlate0").GetComponentInChildren<PotatoScript>();
 		Assert.Equal("potato", fries.GetComponent<KeyString>().keyString);
 		fries.SendMessage("OnDragStart");

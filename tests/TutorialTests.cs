@@ -38,10 +38,12 @@ public class TutorialTests : GameTest
 		Engine.Run(5f);
 		Assert.Equal(5, tutorial.state);
 		Assert.Equal(Words.hints[5], hint.text);
+		Assert.InRange(tutorial.cur.pos1.x - human.transform.position.x, -0.05f, 0.05f);
 		Assert.False(Find<ColaScript>("Cola(Clone)").GetComponent<BoxCollider>().enabled);
 		Drop(glass.gameObject, human.order.gameObject);
 		Assert.Equal(6, tutorial.state);
 		Assert.Equal(Words.hints[6], hint.text);
+		Assert.InRange(tutorial.cur.pos1.x - human.transform.position.x, -0.05f, 0.05f);
 		GameObject cola = GameObject.Find("ColaMachine").GetComponentInChildren<ColaScript>().gameObject;
 		Assert.True(cola.GetComponent<BoxCollider>().enabled);
 		Drop(cola, human.order.gameObject);
