@@ -17,8 +17,8 @@ public class BackToCalendarScript : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-        // GetKey is true on every frame the key is held. The menu and game scenes are excluded.
-        if (Input.GetKey(KeyCode.Escape) && Application.loadedLevelName != "MenuScene" &&
+        // GetKeyDown is true once per press. The menu and game scenes are excluded.
+        if (Input.GetKeyDown(KeyCode.Escape) && Application.loadedLevelName != "MenuScene" &&
             Application.loadedLevelName != "GameScene") ClickEffect();
 	}
 }

@@ -68,6 +68,7 @@ public class ColaCraftScript : MonoBehaviour
 			// If the cola was destroyed during the wait, this throws and the slot is left for
 			// FixedUpdate to refill.
 			inCola.GetComponent<BoxCollider>().enabled=true;
+			inCola.ready=true;
 			inCola.GetComponent<UISprite>().color=new Color(1,1,1,1);
 			anims[i].StopAnimation();
 		}		
@@ -90,7 +91,7 @@ public class ColaCraftScript : MonoBehaviour
 		try
 		{
 			go.GetComponent<UISprite>().enabled=true;
-			go.GetComponent<UISprite>().color=new Color(go.GetComponent<UISprite>().color.r,go.GetComponent<UISprite>().color.b,go.GetComponent<UISprite>().color.g,0);
+			go.GetComponent<UISprite>().color=new Color(go.GetComponent<UISprite>().color.r,go.GetComponent<UISprite>().color.g,go.GetComponent<UISprite>().color.b,0);
 		}
 		catch(System.Exception e){}
 	}

@@ -4,6 +4,7 @@ using System.Collections;
 public class ColaScript : MonoBehaviour
 {
 	public Transform pos;
+	public bool ready;
 	public void Hide()
 	{
 		GetComponent<UISprite>().depth=5;
@@ -48,12 +49,12 @@ public class ColaScript : MonoBehaviour
 		if(Mediator.game.TutorialMode)
 		{
 			TutorialController t = GameObject.Find("Tutorial").GetComponent<TutorialController>();
-			// In the tutorial, colas cannot be dragged until state 6.
+			// In the tutorial, colas cannot be dragged until state 6, nor before they are filled.
 			if(t.state<6)
 			{
 				GetComponent<BoxCollider>().enabled=false;
 			}
-			else
+			else if(ready)
 			{GetComponent<BoxCollider>().enabled=true;}
 		}
 		// This is checked every physics step, so a cola placed under the bin by any route is

@@ -44,8 +44,8 @@ public class CursorTap : MonoBehaviour
         while (move)
         {
             yield return new WaitForFixedUpdate();
-            // Arrival means within 0.01 units of pos1.
-            if ((transform.position - pos1).sqrMagnitude > 0.0001f)
+            // Arrival means within one step of pos1, so a step cannot pass over it.
+            if ((transform.position - pos1).sqrMagnitude > movect.sqrMagnitude)
             {
                 transform.Translate(movect);
             }

@@ -90,7 +90,6 @@ public class HumanController : MonoBehaviour {
 	{
 		if( order.CheckOut(ins) )
 		{
-			AddToBill(ins);
 			return true;
 		}else
 		{

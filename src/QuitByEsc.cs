@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// GetKey repeats every frame while held, so a long press can close the menu and then quit.
+/// GetKeyDown fires once per press, so a long press closes the menu without also quitting.
 /// </summary>
 public class QuitByEsc : MonoBehaviour {
 
@@ -19,7 +19,7 @@ public class QuitByEsc : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		if (Input.GetKey(KeyCode.Escape)) 
+		if (Input.GetKeyDown(KeyCode.Escape)) 
 			{
 				EscPressed();
 			}

@@ -99,6 +99,12 @@ public class StartParser : MonoBehaviour
 		EndStartScene ();
 	}
 
+	void OnDestroy ()
+	{
+		AMEvents.AMEvents.ChangeStatus -= ChangeStatus;
+		AMEvents.AMEvents.EndShowStatus -= EndShowStatus;
+	}
+
 	private void EndStartScene ()
 	{
 		StartCoroutine (nextScene ());

@@ -119,7 +119,7 @@ public class TutorialController : MonoBehaviour {
 			cursor.transform.rotation = new Quaternion(-1,-1,0,0);
 		}
 		if(state == 4){
-			cursor.transform.rotation = new Quaternion(0,0,0,0);
+			cursor.transform.rotation = Quaternion.identity;
 		}
 	}
 

@@ -164,7 +164,7 @@ public class Words: MonoBehaviour{
 			others [4] = "It's pizza time!";
 			others [5] = "Your goal is to earn 1 coins.";
 			
-			Hello = "JP!";
+			Hello = "Hello!";
 			
 			// These are the values that take effect for EN, and they are written in pre-swap
 			// positions. After the swap at the end of the method, the text written to [3] appears
@@ -477,7 +477,7 @@ public class Words: MonoBehaviour{
 			upgradeDescription[6] = "Permite cocinar patatas fritas.";
 			hints[0] = "Haz clic en un plato vacío y entonces ahí aparecerá masa para pizza ";
 			hints[1] = "Ahora pon carne sobre la masa ";
-			hurryHints[0] = "cena con viejos amigos ";
+			hurryHints[0] = "¡Date prisa! ¡El cliente no te esperará para siempre!";
 			hurryHints[1] = "Cuanto más el cliente te espera, tanto menos propinas te deja. ";
 			hints[2] = "¡Perfecto! Ahora puedes poner más ingredientes en tu pizza. ";
 			hints[3] = "Pon la pizza directamente en la rejilla del horno";
@@ -1000,7 +1000,7 @@ public class Words: MonoBehaviour{
 			upgradeDescription[7] = "追加のアイスカップ：値段を３で上げる";
 			others [0] = "お召し上がりいただけます";
 			others [1] = "十分に";
-			others [2] = "Ни одна пицца не сгорела";
+			others [2] = "焦げたピザはありません";
 			others [3] = "準備をしなさい";
 			others [5] = "ゴール 1 ";
 

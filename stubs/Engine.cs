@@ -23,8 +23,9 @@ namespace UnityEngine
 		internal static readonly List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>>();
 		internal static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
-		static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
-		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		static readonly Dictionary<KeyCode, int> pressed = new Dictionary<KeyCode, int>();
+		static readonly HashSet<KeyCode> pressedNew = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>();
 		static Vector3? clickNext;
 		internal static Vector3? click;
 		internal static bool building, buildingTemplate;
@@ -58,7 +59,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in objects.ToArray()) go.destroyed = true;
 			objects.Clear(); behaviours.Clear(); routines.Clear(); pending.Clear(); sceneAwake.Clear();
-			scenes.Clear(); prefabs.Clear(); pressed.Clear(); keys.Clear(); log.Clear();
+			scenes.Clear(); prefabs.Clear(); pressed.Clear(); pressedNew.Clear(); keys.Clear(); keysDown.Clear(); log.Clear();
 			clickNext = click = null;
 			building = buildingTemplate = quit = false;
 			pendingLoad = -1;
@@ -88,7 +89,8 @@ namespace UnityEngine
 			finally { buildingTemplate = false; }
 		}
 
-		public static void Press(KeyCode key) { pressed.Add(key); }
+		/// <summary>Holds a key down for the next frames, one unless told more; GetKeyDown sees only the first.</summary>
+		public static void Press(KeyCode key, int frames = 1) { pressed[key] = frames; pressedNew.Add(key); }
 
 		/// <summary>Clicks a screen point during the next frame's OnGUI.</summary>
 		public static void Click(float x, float y) { clickNext = new Vector3(x, y); }
@@ -101,7 +103,9 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frame++;
-			keys.Clear(); keys.UnionWith(pressed); pressed.Clear();
+			keysDown.Clear(); keysDown.UnionWith(pressedNew); pressedNew.Clear();
+			keys.Clear(); keys.UnionWith(pressed.Keys);
+			foreach (KeyCode k in keys) if (--pressed[k] == 0) pressed.Remove(k);
 			click = clickNext; clickNext = null;
 			float dt = FixedStep * Time.timeScale;
 			scaledTime += dt;

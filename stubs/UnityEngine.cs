@@ -514,7 +514,7 @@ namespace UnityEngine
 	{
 		public static bool GetKey(KeyCode key) { return Engine.keys.Contains(key); }
 
-		public static bool GetKeyDown(KeyCode key) { return Engine.keys.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return Engine.keysDown.Contains(key); }
 	}
 
 	public static class GUI

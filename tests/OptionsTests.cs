@@ -130,7 +130,8 @@ public class OptionsTests : GameTest
 		exit.enabled = false;
 		Click("SoundMenu");
 		Engine.Frame();
-		Escape();
+		Engine.Press(KeyCode.Escape, 3);
+		Engine.Run(0.06f);
 		Assert.False(GameObject.Find("Menu(Clone)"));
 		Assert.False(Engine.quit);
 		Escape();

@@ -122,6 +122,10 @@ public class WordsTests
 		Words.SetLocalization("EN");
 		Assert.Equal("That Monday morning feeling", Words.levelnames[0]);
 		Assert.Equal("Additional glass for the ice cream. It increases the ice cream price in 3 times.", Words.upgradeDescription[3]);
+		Words.SetLocalization("ES");
+		Assert.DoesNotContain(Words.hurryHints[0].Trim(), Words.levelnames);
+		Words.SetLocalization("JA");
+		Assert.DoesNotContain(Words.others[2], c => c >= 'А' && c <= 'я');
 	}
 
 	[Fact]

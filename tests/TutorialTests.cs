@@ -60,4 +60,18 @@ public class TutorialTests : GameTest
 		Engine.Run(1.1f);
 		Assert.Equal(2, Find<HumanSpawner>("HumanSpawner").count);
 	}
+
+	[Fact]
+	public void TheCursorArrivesWhenItsStepsDoNotFitTheWayAndStartsOver()
+	{
+		Boot();
+		Open("GameScene");
+		Engine.Frame();
+		CursorTap cur = Find<TutorialController>("Tutorial").cur;
+		cur.InitMove(Vector3.zero, new Vector3(0.12f, 0), 0.05f);
+		Engine.Run(0.1f);
+		Assert.Equal(10000, cur.transform.position.x);
+		Engine.Run(1f);
+		Assert.InRange(cur.transform.position.x, 0, 0.12f);
+	}
 }
