@@ -64,9 +64,9 @@ public class Serializer : MonoBehaviour
         return PlayerPrefs.GetInt(upgradeName + "1");
     }
 
-    public void UpgradeNum(string upgradename, int level)
+    public void UpgradeNum(string upgradeName, int level)
     {
-        PlayerPrefs.SetInt(upgradename + "1", level);
+        PlayerPrefs.SetInt(upgradeName + "1", level);
     }
 
     public int MaximumLevelNum()
@@ -83,40 +83,39 @@ public class Serializer : MonoBehaviour
     {
         // Bit layout: bit 0 is enoughMoney, bit 2 is moneyX2, bit 3 is everyOnePleased. Example:
         // 13 means all three are set.
-        int @int = PlayerPrefs.GetInt("level" + levelNum.ToString() + "result");
+        int flags = PlayerPrefs.GetInt("level" + levelNum + "result");
         return new Library.LevelResult(false, false, false)
         {
-            enoughMoney = @int % 2 == 1,
-            moneyX2 = @int % 8 / 4 == 1,
-            everyOnePleased = @int % 16 / 8 == 1
+            enoughMoney = flags % 2 == 1,
+            moneyX2 = flags % 8 / 4 == 1,
+            everyOnePleased = flags % 16 / 8 == 1
         };
     }
 
     public void StarsPerLevel(int levelNum, Library.LevelResult res)
     {
-        int num = 0;
+        int flags = 0;
         if (res.everyOnePleased)
         {
-            num += 8;
+            flags += 8;
         }
         if (res.moneyX2)
         {
-            num += 4;
+            flags += 4;
         }
         if (res.enoughMoney)
         {
-            num++;
+            flags++;
         }
-        PlayerPrefs.SetInt("level" + levelNum.ToString() + "result", num);
+        PlayerPrefs.SetInt("level" + levelNum + "result", flags);
     }
 
     public bool Notificated(int number)
     {
-        int @int = PlayerPrefs.GetInt("notificated");
+        int flags = PlayerPrefs.GetInt("notificated");
         // Extracts bit number from the flags. Example: flags 5 and number 2 give 5 % 8 / 4 = 1, so
         // the bit is set.
-        @int = @int % (int)Mathf.Pow(2f, (float)(number + 1)) / (int)Mathf.Pow(2f, (float)number);
-        return @int == 1;
+        return flags % (int)Mathf.Pow(2f, number + 1) / (int)Mathf.Pow(2f, number) == 1;
     }
 
     public void Notificated(int number, bool value)
@@ -125,16 +124,16 @@ public class Serializer : MonoBehaviour
         // neighbouring bit.
         if (Notificated(number) != value)
         {
-            int num = PlayerPrefs.GetInt("notificated");
+            int flags = PlayerPrefs.GetInt("notificated");
             if (Notificated(number))
             {
-                num -= (int)Mathf.Pow(2f, (float)number);
+                flags -= (int)Mathf.Pow(2f, number);
             }
             else
             {
-                num += (int)Mathf.Pow(2f, (float)number);
+                flags += (int)Mathf.Pow(2f, number);
             }
-            PlayerPrefs.SetInt("notificated", num);
+            PlayerPrefs.SetInt("notificated", flags);
             PlayerPrefs.Save();
         }
     }
