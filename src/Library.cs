@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -34,20 +33,20 @@ public class Library : MonoBehaviour
         /// </summary>
         public int count()
         {
-            int num = 0;
+            int stars = 0;
             if (enoughMoney)
             {
-                num++;
+                stars++;
             }
             if (moneyX2)
             {
-                num++;
+                stars++;
             }
             if (everyOnePleased)
             {
-                num++;
+                stars++;
             }
-            return num;
+            return stars;
         }
     }
 
@@ -72,7 +71,7 @@ public class Library : MonoBehaviour
         /// Copy constructor. All three values are copied, so the copy does not share state with
         /// exmpl.
         /// </summary>
-        public Price(Library.Price exmpl)
+        public Price(Price exmpl)
         {
             goldCost = exmpl.goldCost;
             diamondCost = exmpl.diamondCost;
@@ -119,7 +118,7 @@ public class Library : MonoBehaviour
         /// Compares only meat, sauce and addition. The pizzaReady flag is ignored, so a baked pizza
         /// matches an unbaked one with the same ingredients.
         /// </summary>
-        public bool IsEqualTo(Library.PizzaType inPizza)
+        public bool IsEqualTo(PizzaType inPizza)
         {
             return inPizza.pizzaMeat == pizzaMeat && inPizza.pizzaAddition == pizzaAddition && inPizza.pizzaSouse == pizzaSouse;
         }
@@ -127,7 +126,7 @@ public class Library : MonoBehaviour
         public override string ToString()
         {
             // Example: meat "2", sauce "1", addition "0" gives "2 1 0".
-            return string.Concat(new string[] { pizzaMeat, " ", pizzaSouse, " ", pizzaAddition });
+            return pizzaMeat + " " + pizzaSouse + " " + pizzaAddition;
         }
     }
 
@@ -137,11 +136,11 @@ public class Library : MonoBehaviour
 
         public string[] wishtype;
 
-        public List<Library.PizzaType> pizza;
+        public List<PizzaType> pizza;
 
         public int place;
 
-        public List<Library.PizzaType> potato;
+        public List<PizzaType> potato;
 
         public string shape;
 
@@ -149,18 +148,18 @@ public class Library : MonoBehaviour
         {
             // Init must run before wishtype is indexed, because it allocates the three-slot array.
             Init();
-            this.shape = inShape;
-            this.place = inPlace;
-            this.appearenceTime = inTime;
-            this.wishtype[0] = w1;
-            this.wishtype[1] = w2;
-            this.wishtype[2] = w3;
+            shape = inShape;
+            place = inPlace;
+            appearenceTime = inTime;
+            wishtype[0] = w1;
+            wishtype[1] = w2;
+            wishtype[2] = w3;
         }
 
         public void Init()
         {
-            pizza = new List<Library.PizzaType>();
-            potato = new List<Library.PizzaType>();
+            pizza = new List<PizzaType>();
+            potato = new List<PizzaType>();
             wishtype = new string[3];
             for (int i = 0; i < 3; i++)
             {
@@ -211,18 +210,18 @@ public class Library : MonoBehaviour
     /// </summary>
     public static int CalculatePrice(HumanStamp stmp)
     {
-        int num = 0;
+        int price = 0;
         for (int i = 0; i < 3; i++)
         {
             if (stmp.wishtype[i] == "potato")
             {
-                num += 5;
+                price += 5;
             }
             if (stmp.wishtype[i] == "pizza")
             {
-                num += 8;
+                price += 8;
             }
         }
-        return num;
+        return price;
     }
 }
