@@ -65,10 +65,10 @@ public class AskController : MonoBehaviour
             && uPrice.goldCost != 9999 && uPrice.goldCost != 99999)
         {
             Debug.Log("Can Buy");
-            int num = Serializer.Load.UpgradeNum(uName);
+            int level = Serializer.Load.UpgradeNum(uName);
             Serializer.Save.MoneyCount(Serializer.Load.MoneyCount() - uPrice.goldCost);
             Serializer.Save.DiamondsCount(Serializer.Load.DiamondsCount() - uPrice.diamondCost);
-            Serializer.Save.UpgradeNum(uName, num + 1);
+            Serializer.Save.UpgradeNum(uName, level + 1);
             // Writes the new balances and level to disk before notifying the sender and closing.
             PlayerPrefs.Save();
             // Unity's SendMessage logs an error if the sender has no Buyed receiver.

@@ -15,11 +15,11 @@ public class IngredientCursor : MonoBehaviour
 
     public bool allCorrect;
 
-    public IngredientCursor.Pattern pattern;
+    public Pattern pattern;
 
     private void Awake()
     {
-        pattern = new IngredientCursor.Pattern();
+        pattern = new Pattern();
     }
 
     private void Start()
@@ -42,11 +42,11 @@ public class IngredientCursor : MonoBehaviour
         sendersStack.Add(sender);
         if (CommandCorrect())
         {
-            Mediator.debug.Log(commandStack.Count.ToString() + " " + sender.name + " " + command + " correct");
+            Mediator.debug.Log(commandStack.Count + " " + sender.name + " " + command + " correct");
         }
         else
         {
-            Mediator.debug.Log(commandStack.Count.ToString() + " " + sender.name + " " + command + " incorrect");
+            Mediator.debug.Log(commandStack.Count + " " + sender.name + " " + command + " incorrect");
             // Any command that breaks the pattern clears both stacks, so the sequence must start
             // over from its first step.
             Start();
