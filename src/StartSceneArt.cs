@@ -19,8 +19,8 @@ public class StartSceneArt : MonoBehaviour
             float bgHeight = background.sprite.bounds.size.y;
             float bgWidth = background.sprite.bounds.size.x;
 
-            float worldScreenHeight = Screen.width;
-            float worldScreenWidth = Screen.height;
+            float worldScreenWidth = Screen.width;
+            float worldScreenHeight = Screen.height;
 
             float bgSizeHalfY = 0.5f * bgHeight;
             float bgSizeHalfX = 0.5f * bgWidth;
@@ -29,8 +29,7 @@ public class StartSceneArt : MonoBehaviour
             if (modeSplashscreen == Mode.fitIn)
             {
                 float bgAspectRatio = bgWidth / bgHeight;
-                // This is Screen.width / Screen.height.
-                float screenAspectRatio = worldScreenHeight / worldScreenWidth;
+                float screenAspectRatio = worldScreenWidth / worldScreenHeight;
                 // The sprite always covers the screen and crops the overhanging side: a 20x10
                 // sprite on a 2.2 screen gets 10/2.2 ≈ 4.55, showing the full width.
                 float orthoSize = screenAspectRatio > bgAspectRatio ? bgSizeHalfX / screenAspectRatio : bgSizeHalfY;
