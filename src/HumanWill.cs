@@ -23,7 +23,7 @@ public class HumanWill : MonoBehaviour {
 			{
 			    string wishToLoad = "PizzaPref";
 			    // A pizza whose main part is "1" loads the cocktail prefab instead.
-			    if( controller.myStamp.pizza[i].pizzaMeat == (1).ToString() ) wishToLoad = "CocktailPref";
+			    if( controller.myStamp.pizza[i].pizzaMeat == "1" ) wishToLoad = "CocktailPref";
 			    
 				order[i]= Instantiate (Resources.Load(wishToLoad), this.transform.position, this.transform.rotation) as GameObject;
 				order[i].transform.parent = this.transform;

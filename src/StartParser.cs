@@ -23,7 +23,7 @@ public class StartParser : MonoBehaviour
 		private set { StartParser._isTest = value; }
 	}
 
-	private bool customoCodeIsInitialized = false;
+	private bool customCodeIsInitialized = false;
 	private bool parsingIsFinished = false;
 
 	public bool testFakeUpdate = true;
@@ -39,7 +39,7 @@ public class StartParser : MonoBehaviour
 
 	private void OnCustomCodeInitialized ()
 	{
-		customoCodeIsInitialized = true;
+		customCodeIsInitialized = true;
 		TryShowStatus ();
 	}
 
@@ -62,7 +62,7 @@ public class StartParser : MonoBehaviour
 
 	private void TryShowStatus ()
 	{
-		if(customoCodeIsInitialized && parsingIsFinished) {
+		if(customCodeIsInitialized && parsingIsFinished) {
 
 			// Test builds with testFakeUpdate always show the status animation.
 			bool isShowStartPopup = (StartParser.isTest && testFakeUpdate) || AMEvents.AMEvents.isShowStartPopup ();
