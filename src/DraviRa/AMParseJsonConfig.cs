@@ -26,8 +26,8 @@ namespace DraviRa {
 				if (type == TypeJson.ProjectInfo)
 				{
 					projectInfo = json.ToObject<AMProjectInfo>();
-					Fill(typeof(CyvoDex), json);
-					CyvoDex._loaded = true;
+					Fill(typeof(ProjectSettings), json);
+					ProjectSettings._loaded = true;
 				}
 				else
 				{

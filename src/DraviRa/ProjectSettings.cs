@@ -1,7 +1,7 @@
 using UnityEngine;
 
 namespace DraviRa {
-	internal static class CyvoDex
+	internal static class ProjectSettings
 	{
 	    public static string[] availableLanguages;
 	    public static string[] resolutions;
