@@ -5,9 +5,6 @@ using UnityEngine;
 /// searches the scene again.
 /// </summary>
 public class Locate : MonoBehaviour {
-	public Locate(){
-	}
-	
 	public Vector3 getInScreenCoords(Vector3 inCoords){
 		GameObject cameraBackgound = GameObject.Find ("Camera");
 		Camera tmpCameraForRect = cameraBackgound.GetComponent<Camera>();

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class PlayButtonScript : MonoBehaviour {
 	
-    public PlayButtonScript() {
-    }
     /// <summary>
     /// Loads the scene by name; it must be in the build settings.
     /// </summary>

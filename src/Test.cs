@@ -4,8 +4,6 @@ using UnityEngine;
 
 public class Test : MonoBehaviour
 {
-	public Test(){
-	}
 	void Awake()
 	{
 		// The config parser lives on a new GameObject, but both loaders run as coroutines of this
